@@ -88,7 +88,7 @@ namespace AxTeeChart
             Points = new List<PointF>();
         }
 
-        public List<PointF> Points { get; private set; }
+        internal List<PointF> Points { get; private set; }
 
         private string title;
 
@@ -128,9 +128,9 @@ namespace AxTeeChart
             Maximum = 100;
         }
 
-        public double Minimum { get; private set; }
+        internal double Minimum { get; private set; }
 
-        public double Maximum { get; private set; }
+        internal double Maximum { get; private set; }
 
         public void SetMinMax(double min, double max)
         {

@@ -19,11 +19,18 @@ namespace TEMper8
             LoadConfig();
             FromConfig.XmlName = FromConfig.SystemPath + "TreeNode.xml";
             FromConfig.FromName = Application.ProductName;
+            OpenDevice();
+            Application.Run(new Default());
+        }
+        /// <summary>
+        /// 打开USB设备并读取设备版本
+        /// </summary>
+        public static void OpenDevice()
+        {
             FromConfig.USB = RDing.OpenUSBDevice(FromConfig.vid, FromConfig.pid);
             FromConfig.isUSBOpne = FromConfig.USB != IntPtr.Zero;
             if (FromConfig.isUSBOpne)
                 FromConfig.strVersion = USBdata.GetVersion();
-            Application.Run(new Default());
         }
         /// <summary>
         /// 把用户设置复制到FromConfig，启动时和功能设置确定时调用
