@@ -806,10 +806,6 @@ namespace Factory
                     model.Tem = (model.Tem * 9 / 5 + 32);
                     model.Maxtem = (model.Maxtem * 9 / 5 + 32);
                     model.Mintem = (model.Mintem * 9 / 5 + 32);
-                    // Humidity values also go through the °F formula in this branch.
-                    model.Hum = (model.Hum * 9 / 5 + 32);
-                    model.Maxhum = (model.Maxhum * 9 / 5 + 32);
-                    model.Minhum = (model.Minhum * 9 / 5 + 32);
                 }
             }
         }
@@ -855,9 +851,6 @@ namespace Factory
                     model.Tem = (model.Tem * 9 / 5 + 32);
                     model.Maxtem = (model.Maxtem * 9 / 5 + 32);
                     model.Mintem = (model.Mintem * 9 / 5 + 32);
-                    model.Hum = (model.Hum * 9 / 5 + 32);
-                    model.Maxhum = (model.Maxhum * 9 / 5 + 32);
-                    model.Minhum = (model.Minhum * 9 / 5 + 32);
                 }
             }
         }
