@@ -840,9 +840,8 @@ namespace Factory
                 model.Mintem = MaxMinValue(by, model.Tem, false, false);
                 model.Avgtem = (model.Maxtem + model.Mintem) / 2;
 
-                // The int expression multiplies before it divides, so the division truncates to
-                // whole counts. Example: 0x8000 × 125 / 65536 = 62, minus 6 gives 56.
-                model.Hum = (((int)readData[7] << 8) + (int)readData[8]) * 125 / 0x10000 - 6 + HumCorrect(model.TantouType);
+                // Example: 0x8000 × 125 / 65536 = 62.5, minus 6 gives 56.5.
+                model.Hum = (((int)readData[7] << 8) + (int)readData[8]) * 125.0 / 0x10000 - 6 + HumCorrect(model.TantouType);
                 model.Maxhum = MaxMinValue(by, (double)model.Hum, true, true);
                 model.Minhum = MaxMinValue(by, (double)model.Hum, false, true);
                 model.Avghum = (model.Maxhum + model.Minhum) / 2;
