@@ -277,10 +277,8 @@ namespace TEMper8
                             if (HorizontalPoint > FromConfig.RecordNumber / ListModel.Count)
                             {
 
-                                // The new path already ends in ".txt", and writeFile2 appends
-                                // ".txt" again, so rolled files are named "….txt.txt". The first
-                                // file has no extension in txtPath, so it ends in a single ".txt".
-                                txtPath = FromConfig.FilesPath + DateTime.Now.ToString("yyyy-MM-dd HHmmssfff") + ".txt";
+                                // txtPath holds no extension; writeFile2 is given it below.
+                                txtPath = FromConfig.FilesPath + DateTime.Now.ToString("yyyy-MM-dd HHmmssfff");
                                 dgrv.Rows.Clear();
                             }
                             // One line per tick, holding the time followed by a "[name:tem, hum]"
@@ -291,7 +289,7 @@ namespace TEMper8
                         {
                             if (HorizontalPoint > FromConfig.RecordNumber / ListModel.Count)
                             {
-                                txtPath = FromConfig.FilesPath + DateTime.Now.ToString("yyyy-MM-dd HHmmssfff") + ".csv";
+                                txtPath = FromConfig.FilesPath + DateTime.Now.ToString("yyyy-MM-dd HHmmssfff");
                                 dgrv.Rows.Clear();
                             }
                             CommonLib.FilesOperate.writeFile2(txtPath + ".csv", txt);
