@@ -783,14 +783,14 @@ namespace TEMper8
         public void SendMessage(object o)
         {
             int index = (int)o;
-            // Even with no devices, the code continues after sending "No Device" and then sends a
-            // second, empty message.
+            // With no devices, "No Device" is the whole reply.
             if (ListModel.Count == 0)
             {
                 if (index == 1)
                     ProcessMessage.SendMsg(SkypeHandle, "No Device", 101);
                 else
                     ProcessMessage.SendMsg(SkypeHandle, "No Device", 102);
+                return;
             }
             string content = "";
             if (_model.Count > 1)
