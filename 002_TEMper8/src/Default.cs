@@ -668,6 +668,9 @@ namespace TEMper8
             else
             {
                 TreeNode node = treeView1.SelectedNode;
+                // The settings dialog may have written the file since the load; saving the copy
+                // read then would undo its limits.
+                xmlhelper = new CommonLib.XMLOperator(Factory.FromConfig.XmlName);
                 // Only the XML Alias is updated, by node Tag. The node text and the series titles
                 // are updated so that plotting continues to match by name.
                 xmlhelper.UpdateNode("TreeNode/Nodes[@Key='" + node.Tag + "']/Alias", e.Label);

@@ -138,6 +138,10 @@ namespace TEMper8.Tests
                 Harness.WaitFor(() => chart.SeriesCount == 2);
                 TreeView tree = Harness.Find<TreeView>(app.Form, "treeView1");
                 TreeNode node = tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                // A limit that the settings dialog has written since the start stays.
+                XMLOperator xml = new XMLOperator(FromConfig.XmlName);
+                xml.UpdateNode("TreeNode/Nodes[@Key='H-Prot3']/MaxTem", "30");
+                xml.Save(FromConfig.XmlName);
                 foreach (string name in new[] { "", "Lab" })
                 {
                     // 编辑探头 from the context menu, then the new name typed into the node's edit box.
@@ -146,7 +150,7 @@ namespace TEMper8.Tests
                     node.EndEdit(false);
                     Assert.Equal(name == "" ? "H-Prot3" : "Lab", XmlNode("H-Prot3")["Alias"]);
                 }
-                Assert.Equal("Lab", node.Text);
+                Assert.Equal(new object[] { "Lab", "30" }, new[] { "Alias", "MaxTem" }.Select(f => XmlNode("H-Prot3")[f]));
                 Assert.Equal(new[] { "Lab", "Lab(HUM)" }, new[] { chart.Series(0).Title, chart.Series(1).Title });
             }
         }
