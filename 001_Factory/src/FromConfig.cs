@@ -522,12 +522,21 @@ namespace Factory
             if (FromConfig.isUSBOpne)
             {
                 // usbmodel is filled from the caller's list only on the first call that has
-                // entries. Later calls keep those same objects, so the running max/min in
-                // MaxMinValue stay tied to the first set of probes seen.
+                // entries. Later calls keep those same entries, so the running max/min in
+                // MaxMinValue stay tied to the first set of probes seen. The entries hold °C,
+                // while the caller's items may already show °F.
                 if (usbmodel.Count == 0 && listModel.Count > 0)
                 {
                     foreach (TantouModel item in listModel)
-                        usbmodel.Add(item);
+                    {
+                        TantouModel seen = new TantouModel();
+                        seen.TantouId = item.TantouId;
+                        seen.Maxtem = FromConfig.Temperature ? item.Maxtem : (item.Maxtem - 32) * 5 / 9;
+                        seen.Mintem = FromConfig.Temperature ? item.Mintem : (item.Mintem - 32) * 5 / 9;
+                        seen.Maxhum = item.Maxhum;
+                        seen.Minhum = item.Minhum;
+                        usbmodel.Add(seen);
+                    }
                 }
 
                 // The caller's list is cleared and rebuilt from the device every poll. It has to

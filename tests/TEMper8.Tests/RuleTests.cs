@@ -16,21 +16,22 @@ namespace TEMper8.Tests
     public class RuleTests
     {
         [Fact]
-        public void MaxAndMinRunAcrossPollsInCelsiusAndTurnToFahrenheitOnlyForShow()
+        public void MaxAndMinRunAcrossPollsInCelsiusAndShowInFahrenheitFromTheFirstPoll()
         {
             using (Harness app = new Harness("B 0 0140\n"))
             {
+                FromConfig.Temperature = false;
                 List<TantouModel> list = new List<TantouModel>();
                 foreach (string word in new[] { "0140", "01E0", "00A0" })
                 {
                     app.Device("B 0 " + word + "\n");
                     USBdata.GetProbe(list);
                 }
-                Assert.Equal(new[] { 10.0, 30.0, 10.0, 20.0 }, new[] { list[0].Tem, list[0].Maxtem, list[0].Mintem, list[0].Avgtem });
-                FromConfig.Temperature = false;
+                Assert.Equal(new[] { 50.0, 86.0, 50.0 }, new[] { list[0].Tem, list[0].Maxtem, list[0].Mintem });
+                FromConfig.Temperature = true;
                 app.Device("B 0 0140\n");
                 USBdata.GetProbe(list);
-                Assert.Equal(new[] { 68.0, 86.0, 50.0 }, new[] { list[0].Tem, list[0].Maxtem, list[0].Mintem });
+                Assert.Equal(new[] { 20.0, 30.0, 10.0, 20.0 }, new[] { list[0].Tem, list[0].Maxtem, list[0].Mintem, list[0].Avgtem });
             }
         }
 
