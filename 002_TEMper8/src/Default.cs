@@ -270,11 +270,11 @@ namespace TEMper8
                     {
                         if (FromConfig.SaveFile == false)
                         {
-                            // The file rolls over when HorizontalPoint exceeds RecordNumber
-                            // divided by the probe count. With RecordNumber 1000 and 4 probes, a
-                            // new file starts after 250 ticks. If ListModel is empty this divides
-                            // by zero, and the catch below swallows it.
-                            if (HorizontalPoint > FromConfig.RecordNumber / ListModel.Count)
+                            // The file rolls over each time the lines logged (one per probe a
+                            // tick) reach a multiple of RecordNumber, so each file holds
+                            // RecordNumber / probe count ticks. With RecordNumber 1000 and 4
+                            // probes, a new file starts every 250 ticks.
+                            if (HorizontalPoint * ListModel.Count % FromConfig.RecordNumber < ListModel.Count)
                             {
 
                                 // txtPath holds no extension; writeFile2 is given it below.
@@ -287,7 +287,7 @@ namespace TEMper8
                         }
                         else
                         {
-                            if (HorizontalPoint > FromConfig.RecordNumber / ListModel.Count)
+                            if (HorizontalPoint * ListModel.Count % FromConfig.RecordNumber < ListModel.Count)
                             {
                                 txtPath = FromConfig.FilesPath + DateTime.Now.ToString("yyyy-MM-dd HHmmssfff");
                                 dgrv.Rows.Clear();

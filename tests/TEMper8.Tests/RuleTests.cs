@@ -72,12 +72,14 @@ namespace TEMper8.Tests
         {
             using (Harness app = new Harness("B 0 0190\nB 1 0190\n"))
             {
-                // Two probes and RecordNumber 4: a new file once more than 2 polls are plotted.
-                FromConfig.RecordNumber = 4;
+                // Two probes and RecordNumber 6: a new file every 3 polls, the first after 2.
+                FromConfig.RecordNumber = 6;
                 FromConfig.realTimess = 0;
                 app.Show();
-                Harness.WaitFor(() => Directory.GetFiles(app.Folder, "20*").Length > 1);
-                Assert.All(Directory.GetFiles(app.Folder, "20*"), f => Assert.Matches(@"\d\.txt$", f));
+                Harness.WaitFor(() => Directory.GetFiles(app.Folder, "20*").Length > 3);
+                string[] files = Directory.GetFiles(app.Folder, "20*").OrderBy(f => f).ToArray();
+                Assert.All(files, f => Assert.Matches(@"\d\.txt$", f));
+                Assert.All(files.Take(files.Length - 1), f => Assert.True(File.ReadAllLines(f).Length > 1, f));
             }
         }
     }
