@@ -52,6 +52,8 @@ namespace TEMper8
         {
 
             InitializeComponent();
+            // Mono gives a TextBox its own menu unless ContextMenu is null, which hides cmstxt.
+            txtMeg.ContextMenu = null;
         }
         private void Default_Load(object sender, EventArgs e)
         {
