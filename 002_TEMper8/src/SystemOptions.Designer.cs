@@ -97,6 +97,7 @@ namespace TEMper8
             this.colAlias.DataPropertyName = "Alias";
             this.colAlias.HeaderText = "别名";
             this.colAlias.Name = "colAlias";
+            this.colAlias.ReadOnly = true;
             // 
             // colMaxTem
             // 
