@@ -521,16 +521,18 @@ namespace Factory
         {
             if (FromConfig.isUSBOpne)
             {
-                // usbmodel is filled from the caller's list only on the first call that has
-                // entries. Later calls keep those same entries, so the running max/min in
-                // MaxMinValue stay tied to the first set of probes seen. The entries hold °C,
-                // while the caller's items may already show °F.
-                if (usbmodel.Count == 0 && listModel.Count > 0)
+                // usbmodel gains an entry for each probe the first time the caller's list holds
+                // it, and keeps it, so the running max/min in MaxMinValue stay with that probe,
+                // also one plugged in later. The entries hold °C, while the caller's items may
+                // already show °F.
+                if (listModel.Count > 0)
                 {
                     foreach (TantouModel item in listModel)
                     {
+                        if (usbmodel.Exists(m => m.TantouType == item.TantouType))
+                            continue;
                         TantouModel seen = new TantouModel();
-                        seen.TantouId = item.TantouId;
+                        seen.TantouType = item.TantouType;
                         seen.Maxtem = FromConfig.Temperature ? item.Maxtem : (item.Maxtem - 32) * 5 / 9;
                         seen.Mintem = FromConfig.Temperature ? item.Mintem : (item.Mintem - 32) * 5 / 9;
                         seen.Maxhum = item.Maxhum;
@@ -659,8 +661,7 @@ namespace Factory
                     TantouModel model = new TantouModel();
                     // The type key is the family prefix plus a 1-based index, while TantouId is
                     // 0-based. Example: bit 2 of a B family reply gives "B-Prot3" with TantouId
-                    // "2". The XML alias and calibration lookups use the type key, and the min/max
-                    // lookups use the id.
+                    // "2". The XML alias, calibration and min/max lookups use the type key.
                     model.TantouType = Cname + (i + 1).ToString();
                     model.TantouId = i.ToString();
                     model.Tantouname = TViewBind(model.TantouType);//获取探头设置的别名
@@ -710,12 +711,12 @@ namespace Factory
             if (RDing.WriteUSB(FromConfig.USB, outdata, (uint)outPut, ref _byte))
             {
                 RDing.ReadUSB(FromConfig.USB, readData, (uint)inPut, ref _byte2);
-                // The 16-bit raw value is scaled by 1/16 °C per count. Example: 0x0190 = 400 gives
-                // 25.0 °C before the calibration offset is added.
-                model.Tem = (((int)readData[6] << 8) + (int)readData[7]) * 0.0625 + TemCorrect(model.TantouType);
+                // The signed 16-bit raw value is scaled by 1/16 °C per count. Example: 0x0190 = 400
+                // gives 25.0 °C and 0xFF60 = -160 gives -10.0 °C, before the calibration offset.
+                model.Tem = (short)(((int)readData[6] << 8) + (int)readData[7]) * 0.0625 + TemCorrect(model.TantouType);
 
-                model.Maxtem = MaxMinValue(by, model.Tem, true, false);
-                model.Mintem = MaxMinValue(by, model.Tem, false, false);
+                model.Maxtem = MaxMinValue(model.TantouType, model.Tem, true, false);
+                model.Mintem = MaxMinValue(model.TantouType, model.Tem, false, false);
                 // Avgtem is the midpoint of the running max and min, not a mean of samples.
                 // Example: max 30 and min 20 give 25.
                 model.Avgtem = (model.Maxtem + model.Mintem) / 2;
@@ -725,6 +726,7 @@ namespace Factory
                     model.Tem = (model.Tem * 9 / 5 + 32);
                     model.Maxtem = (model.Maxtem * 9 / 5 + 32);
                     model.Mintem = (model.Mintem * 9 / 5 + 32);
+                    model.Avgtem = (model.Avgtem * 9 / 5 + 32);
                 }
             }
         }
@@ -752,19 +754,20 @@ namespace Factory
             if (RDing.WriteUSB(FromConfig.USB, outdata, (uint)outPut, ref _byte))
             {
                 RDing.ReadUSB(FromConfig.USB, readData, (uint)inPut, ref _byte2);
-                //读取温度值   byte[] → UInt16 → int → double
-                model.Tem = ((((int)readData[6] << 8) + (int)readData[7]) >> 4) * 0.0625 + TemCorrect(model.TantouType);
+                //读取温度值   byte[] → Int16 → int → double
+                model.Tem = ((short)(((int)readData[6] << 8) + (int)readData[7]) >> 4) * 0.0625 + TemCorrect(model.TantouType);
 
-                model.Maxtem = MaxMinValue(by, model.Tem, true, false);
-                model.Mintem = MaxMinValue(by, model.Tem, false, false);
+                model.Maxtem = MaxMinValue(model.TantouType, model.Tem, true, false);
+                model.Mintem = MaxMinValue(model.TantouType, model.Tem, false, false);
                 model.Avgtem = (model.Maxtem + model.Mintem) / 2;
                 if (!FromConfig.Temperature)
                 {
                     // Min/max history is always stored in °C, because the conversion happens after
-                    // MaxMinValue. Avgtem is never converted, so it stays in °C.
+                    // MaxMinValue.
                     model.Tem = (model.Tem * 9 / 5 + 32);
                     model.Maxtem = (model.Maxtem * 9 / 5 + 32);
                     model.Mintem = (model.Mintem * 9 / 5 + 32);
+                    model.Avgtem = (model.Avgtem * 9 / 5 + 32);
                 }
             }
         }
@@ -795,8 +798,8 @@ namespace Factory
                 // Example: 0x1964 = 6500 gives 6500 × 0.01 − 40 = 25.0 °C.
                 model.Tem = (((int)readData[5] << 8) + (int)readData[6]) * 0.01 - 40 + TemCorrect(model.TantouType);
 
-                model.Maxtem = MaxMinValue(by, model.Tem, true, false);
-                model.Mintem = MaxMinValue(by, model.Tem, false, false);
+                model.Maxtem = MaxMinValue(model.TantouType, model.Tem, true, false);
+                model.Mintem = MaxMinValue(model.TantouType, model.Tem, false, false);
                 model.Avgtem = (model.Maxtem + model.Mintem) / 2;
 
                 // The raw humidity word is used in a quadratic for linear RH. Example: 1000 gives
@@ -807,14 +810,15 @@ namespace Factory
                 // any Fahrenheit conversion; moving the conversion above this would skew the
                 // correction.
                 model.Hum = (model.Tem - 25) * (0.01008) + humValue + HumCorrect(model.TantouType);
-                model.Maxhum = MaxMinValue(by, (double)model.Hum, true, true);
-                model.Minhum = MaxMinValue(by, (double)model.Hum, false, true);
+                model.Maxhum = MaxMinValue(model.TantouType, (double)model.Hum, true, true);
+                model.Minhum = MaxMinValue(model.TantouType, (double)model.Hum, false, true);
                 model.Avghum = (model.Maxhum + model.Minhum) / 2;
                 if (!FromConfig.Temperature)
                 {
                     model.Tem = (model.Tem * 9 / 5 + 32);
                     model.Maxtem = (model.Maxtem * 9 / 5 + 32);
                     model.Mintem = (model.Mintem * 9 / 5 + 32);
+                    model.Avgtem = (model.Avgtem * 9 / 5 + 32);
                 }
             }
         }
@@ -845,20 +849,21 @@ namespace Factory
                 // Example: raw 0x6666 (26214) gives about 70.3 − 46.85 ≈ 23.4 °C.
                 model.Tem = (((int)readData[5] << 8) + (int)readData[6]) * 175.75 / 0x10000 - 46.85 + TemCorrect(model.TantouType);
 
-                model.Maxtem = MaxMinValue(by, model.Tem, true, false);
-                model.Mintem = MaxMinValue(by, model.Tem, false, false);
+                model.Maxtem = MaxMinValue(model.TantouType, model.Tem, true, false);
+                model.Mintem = MaxMinValue(model.TantouType, model.Tem, false, false);
                 model.Avgtem = (model.Maxtem + model.Mintem) / 2;
 
                 // Example: 0x8000 × 125 / 65536 = 62.5, minus 6 gives 56.5.
                 model.Hum = (((int)readData[7] << 8) + (int)readData[8]) * 125.0 / 0x10000 - 6 + HumCorrect(model.TantouType);
-                model.Maxhum = MaxMinValue(by, (double)model.Hum, true, true);
-                model.Minhum = MaxMinValue(by, (double)model.Hum, false, true);
+                model.Maxhum = MaxMinValue(model.TantouType, (double)model.Hum, true, true);
+                model.Minhum = MaxMinValue(model.TantouType, (double)model.Hum, false, true);
                 model.Avghum = (model.Maxhum + model.Minhum) / 2;
                 if (!FromConfig.Temperature)
                 {
                     model.Tem = (model.Tem * 9 / 5 + 32);
                     model.Maxtem = (model.Maxtem * 9 / 5 + 32);
                     model.Mintem = (model.Mintem * 9 / 5 + 32);
+                    model.Avgtem = (model.Avgtem * 9 / 5 + 32);
                 }
             }
         }
@@ -872,11 +877,11 @@ namespace Factory
         /// <returns></returns>
         private static double MaxMinValue(string Id, double Value, bool isMax, bool ishum)
         {
-            // Lookup is by the 0-based id only, not by family. When B and F probes both have id
-            // "0", the first matching model in usbmodel holds the history for both.
+            // Lookup is by the type key, so B and F probes that both have id "0" keep a history
+            // each.
             foreach (TantouModel model in usbmodel)
             {
-                if (model.TantouId == Id)
+                if (model.TantouType == Id)
                 {
                     if (ishum)
                     {
@@ -929,7 +934,7 @@ namespace Factory
         /// 温度纠正值
         /// </summary>
         /// <param name="TantouType"></param>
-        private static int TemCorrect(string TantouType)
+        private static double TemCorrect(string TantouType)
         {
             // The XML file is loaded again for every probe reading. GetDs runs outside the try, so
             // its failures are not caught here.
@@ -942,9 +947,9 @@ namespace Factory
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                     {
 
-                        // The offset is read as a whole integer. A non-integer text such as "0.5"
+                        // The offset may hold a fraction such as "0.5". A text that is no number
                         // throws, is swallowed, and gives 0.
-                        return ds.Tables[0].Rows[0]["TemValue"] == null || ds.Tables[0].Rows[0]["TemValue"].ToString() == "" ? 0 : Convert.ToInt32(ds.Tables[0].Rows[0]["TemValue"]);
+                        return ds.Tables[0].Rows[0]["TemValue"] == null || ds.Tables[0].Rows[0]["TemValue"].ToString() == "" ? 0 : Convert.ToDouble(ds.Tables[0].Rows[0]["TemValue"]);
                     }
                 }
             }
@@ -957,7 +962,7 @@ namespace Factory
         /// 湿度纠正值
         /// </summary>
         /// <param name="TantouType"></param>
-        private static int HumCorrect(string TantouType)
+        private static double HumCorrect(string TantouType)
         {
             XMLOperator xmlConfig = new XMLOperator(FromConfig.XmlName);//配置XML操作类实例
             System.Data.DataSet ds = xmlConfig.GetDs("TreeNode/Nodes[@Key='" + TantouType + "']");
@@ -967,7 +972,7 @@ namespace Factory
                 {
                     if (ds != null && ds.Tables[0].Rows.Count > 0)
                     {
-                        return ds.Tables[0].Rows[0]["HumValue"] == null || ds.Tables[0].Rows[0]["HumValue"].ToString() == "" ? 0 : Convert.ToInt32(ds.Tables[0].Rows[0]["HumValue"]);
+                        return ds.Tables[0].Rows[0]["HumValue"] == null || ds.Tables[0].Rows[0]["HumValue"].ToString() == "" ? 0 : Convert.ToDouble(ds.Tables[0].Rows[0]["HumValue"]);
                     }
                 }
             }

@@ -53,6 +53,10 @@ namespace TEMper8.Tests
                 USBdata.GetProbe(list);
                 Assert.Equal(77.0, list[0].Tem, 2);
                 Assert.Equal(new[] { 33.7, 55.5 }, list.Skip(2).Select(m => Math.Round((double)m.Hum, 2)));
+                // B and F words are signed: both give -10 °C.
+                app.Device("B 0 FF60\nF 1 F600\n");
+                USBdata.GetProbe(list);
+                Assert.Equal(new[] { 14.0, 14.0 }, list.Select(m => Math.Round(m.Tem, 2)));
             }
         }
 

@@ -27,11 +27,27 @@ namespace TEMper8.Tests
                     app.Device("B 0 " + word + "\n");
                     USBdata.GetProbe(list);
                 }
-                Assert.Equal(new[] { 50.0, 86.0, 50.0 }, new[] { list[0].Tem, list[0].Maxtem, list[0].Mintem });
+                Assert.Equal(new[] { 50.0, 86.0, 50.0, 68.0 }, new[] { list[0].Tem, list[0].Maxtem, list[0].Mintem, list[0].Avgtem });
                 FromConfig.Temperature = true;
                 app.Device("B 0 0140\n");
                 USBdata.GetProbe(list);
                 Assert.Equal(new[] { 20.0, 30.0, 10.0, 20.0 }, new[] { list[0].Tem, list[0].Maxtem, list[0].Mintem, list[0].Avgtem });
+            }
+        }
+
+        [Fact]
+        public void EachProbeKeepsItsOwnMaxAndMinAcrossFamiliesOnOnePortAndWhenPluggedInLater()
+        {
+            using (Harness app = new Harness("B 0 0140\n"))
+            {
+                List<TantouModel> list = new List<TantouModel>();
+                // F 0 and B 1 come with the second poll; B 1 reads 30 °C, then 20 °C.
+                foreach (string device in new[] { "B 0 0140\n", "B 0 0140\nF 0 1E00\nB 1 01E0\n", "B 0 0140\nF 0 1E00\nB 1 0140\n" })
+                {
+                    app.Device(device);
+                    USBdata.GetProbe(list);
+                }
+                Assert.Equal(new[] { "B-Prot1 20 20", "F-Prot1 30 30", "B-Prot2 30 20" }, list.Select(m => m.TantouType + " " + m.Maxtem + " " + m.Mintem));
             }
         }
 
