@@ -92,7 +92,8 @@ namespace TEMper8
                 // Skype reply and by MSN.
                 _model.Add(model);
                 Metrics m = new Metrics();
-                m.TantouId = model.TantouId;
+                // Keyed by type, as probes of two families can share a port id.
+                m.TantouId = model.TantouType;
                 m.Tem = model.Tem;
                 // Each Metrics sum is seeded with the first reading. IndexAvg starts at 1 to
                 // match.
@@ -140,9 +141,9 @@ namespace TEMper8
 
                     if (isRead)
                     {
-                        // Cleared before reading and set again at the end of RealdataBind. When it
-                        // is false the loop spins without sleeping until the UI thread sets it
-                        // back.
+                        // Cleared before reading and set again at the end of RealdataBind, or in
+                        // the catch below when a read fails or Stop aborts the loop mid-read. When
+                        // it is false the loop spins without sleeping until it is set back.
                         isRead = false;
                         Thread.Sleep(100);
                         USBdata.GetProbe(ListModel);
@@ -153,12 +154,12 @@ namespace TEMper8
                         this.Invoke(rb);
                         // Sleeps for realTimess seconds when realTimessNumber is true, otherwise
                         // realTimess minutes. For example, 5 gives 5000 ms or 300000 ms. isRead is
-                        // reset only at the end of RealdataBind on the UI thread, so a new read
-                        // cannot start until the previous bind has finished.
+                        // reset at the end of RealdataBind on the UI thread, so a new read cannot
+                        // start until the previous bind has finished.
                         Thread.Sleep(Factory.FromConfig.realTimess * (Factory.FromConfig.realTimessNumber ? 1000 : 60 * 1000));
                     }
                 }
-                catch { }
+                catch { isRead = true; }
             }
         }
         /// <summary>
@@ -196,10 +197,10 @@ namespace TEMper8
                         {
                             foreach (TantouModel ml in CurreModel)
                             {
-                                // Series are matched to probes by title. A rename must keep the
-                                // series titles and Tantouname in step, or the probe's points stop
-                                // being added.
-                                if (ledName == m.Tantouname && ml.TantouId == m.TantouId)
+                                // Series are matched to probes by title, and the previous sample
+                                // by type. A rename must keep the series titles and Tantouname in
+                                // step, or the probe's points stop being added.
+                                if (ledName == m.Tantouname && ml.TantouType == m.TantouType)
                                 {
                                     // The plotted point is the mean of the previous sample
                                     // (CurreModel) and the current one (ListModel). For example,
@@ -209,7 +210,7 @@ namespace TEMper8
                                     isw = true;
                                     break;
                                 }
-                                else if (ledName == m.Tantouname + "(HUM)" && ml.TantouId == m.TantouId)
+                                else if (ledName == m.Tantouname + "(HUM)" && ml.TantouType == m.TantouType)
                                 {
                                     axtchat.Series(k).AddXY(HorizontalPoint, (Convert.ToDouble(ml.Hum) + Convert.ToDouble(m.Hum)) / 2, "[" + m.Temdatetime.ToString("T") + "]", 5);
 
@@ -325,7 +326,7 @@ namespace TEMper8
                         dgrv.Rows[ri].Cells["maxhum"].Value = m.Maxhum.ToString("0.00");
                         foreach (Metrics mt in meteics)
                         {
-                            if (mt.TantouId == m.TantouId)
+                            if (mt.TantouId == m.TantouType)
                             {
                                 mt.Tem += m.Tem;
                                 // The running average is the sum divided by the sample count. For
@@ -409,28 +410,27 @@ namespace TEMper8
             }
             foreach (TantouModel m in CModel)
             {
-                // MaxHum is considered only when MaxTem has raised the maximum. On the lower side,
-                // values of 0 are ignored.
+                // Temperature and humidity each count. On the lower side, values of 0 are ignored.
                 if (m.Maxtem > max)
                 {
                     max = m.Maxtem;
-                    if (m.Maxhum > max)
-                    {
-                        max = m.Maxhum;
-                    }
+                }
+                if (m.Maxhum > max)
+                {
+                    max = m.Maxhum;
                 }
                 if (m.Mintem < min && m.Mintem != 0)
                 {
                     min = m.Mintem;
-                    if (m.Minhum < min && m.Minhum != 0)
-                    {
-                        min = m.Minhum;
-                    }
+                }
+                if (m.Minhum < min && m.Minhum != 0)
+                {
+                    min = m.Minhum;
                 }
             }
-            // Pads the range by 20% plus 2. For example, min 10 and max 30 give 10 - 2 - 2 = 6 to
-            // 30 + 6 + 2 = 38.
-            axTchart.Axis.Left.SetMinMax(min - min * 0.2 - 2, max + max * 0.2 + 2);
+            // Pads the range outwards by 20% of each end plus 2. For example, min 10 and max 30
+            // give 10 - 2 - 2 = 6 to 30 + 6 + 2 = 38, and min -40 gives -40 - 8 - 2 = -50.
+            axTchart.Axis.Left.SetMinMax(min - Math.Abs(min) * 0.2 - 2, max + Math.Abs(max) * 0.2 + 2);
         }
         /// <summary>
         /// winows警告
@@ -467,7 +467,9 @@ namespace TEMper8
             {
                 if (txt != string.Empty && txt != "")
                 {
-                    txtMeg.AppendText(txt);
+                    // The voice branch above has already shown the text.
+                    if (!FromConfig.isVoiceAlarm)
+                        txtMeg.AppendText(txt);
                     // Limits the e-mail rate to one per EmailSendTime, counted in seconds when
                     // isEmailS is true and in minutes otherwise. timeEmail is updated only by the
                     // sending thread, so several ticks can start sends before the first one
@@ -711,8 +713,8 @@ namespace TEMper8
         {
             btnStar.Enabled = true;
             btnStop.Enabled = false;
-            // Abort may land while the thread is inside Invoke or USBdata. If it lands after
-            // isRead was cleared but before the bind set it back, a restarted loop waits forever.
+            // Abort may land while the thread is inside Invoke or USBdata, after isRead was
+            // cleared; the loop's catch sets it back, so a restarted loop reads again.
             if (thread != null)
                 thread.Abort();
         }
@@ -798,7 +800,7 @@ namespace TEMper8
                 return;
             }
             string content = "";
-            if (_model.Count > 1)
+            if (_model.Count > 0)
             {
                 // Waits until ListModel has at least as many probes as _model. If it never does,
                 // this thread-pool thread spins forever.

@@ -4,6 +4,8 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using AxTeeChart;
 using CommonLib;
@@ -63,16 +65,16 @@ namespace TEMper8.Tests
         [Fact]
         public void RealTimeTableShowsCurrentMaxMinAndAverageAfterTwoPollsInAToggledColour()
         {
-            using (Harness app = new Harness("B 0 0140\n"))
+            using (Harness app = new Harness("B 0 0140\nF 0 1E00\n"))
             {
                 app.Form = new Default();
-                // The first poll after the load reads 30 °C where the load read 20 °C.
-                Harness.Find<TextBox>(app.Form, "txtMeg").TextChanged += (s, e) => app.Device("B 0 01E0\n");
+                // The first poll after the load reads 30 °C where the load read 20 °C; F 0 stays at 30 °C.
+                Harness.Find<TextBox>(app.Form, "txtMeg").TextChanged += (s, e) => app.Device("B 0 01E0\nF 0 1E00\n");
                 app.Show();
                 DataGridView grid = Harness.Find<DataGridView>(app.Child("FromRealDataHom"), "dataGridView1");
                 Harness.WaitFor(() => grid.Rows.Count > 0);
-                Assert.Equal(new object[] { "B-Prot1", "30.00", "30.00", "20.00", "25.00" },
-                    new[] { "tantouName", "tem", "maxtem", "mintem", "avgtem" }.Select(c => grid.Rows[0].Cells[c].Value));
+                Assert.Equal(new object[] { "B-Prot1", "30.00", "30.00", "20.00", "25.00", "F-Prot1", "30.00", "30.00", "30.00", "30.00" },
+                    Enumerable.Range(0, 2).SelectMany(r => new[] { "tantouName", "tem", "maxtem", "mintem", "avgtem" }.Select(c => grid.Rows[r].Cells[c].Value)));
                 Assert.Equal(Color.Blue, grid.RowsDefaultCellStyle.ForeColor);
             }
         }
@@ -98,22 +100,24 @@ namespace TEMper8.Tests
         [Fact]
         public void CurvesHaveASeriesPerProbeAndPerHumidityWithAPointEachPoll()
         {
-            using (Harness app = new Harness("B 0 0190\nS 3 6666 8000\n"))
+            using (Harness app = new Harness("B 0 FF60\nF 0 1E00\nS 3 6666 8000\n"))
             {
                 app.Show();
                 AxTChart chart = Harness.Find<AxTChart>(app.Child("Curre"), "axchart");
                 Harness.WaitFor(() => chart.SeriesCount > 0 && chart.Series(0).Points.Count > 1);
-                Assert.Equal(new[] { "B-Prot1", "S-Prot4", "S-Prot4(HUM)" }, Enumerable.Range(0, chart.SeriesCount).Select(k => chart.Series(k).Title));
-                Assert.Equal(new[] { 25.0, 23.45, 56.5 }, Enumerable.Range(0, 3).Select(k => Math.Round(chart.Series(k).Points[1].Y, 2)));
-                Assert.Equal(new[] { 1f, 2f }, chart.Series(2).Points.Take(2).Select(p => p.X));
+                Assert.Equal(new[] { "B-Prot1", "F-Prot1", "S-Prot4", "S-Prot4(HUM)" }, Enumerable.Range(0, chart.SeriesCount).Select(k => chart.Series(k).Title));
+                Assert.Equal(new[] { -10.0, 30.0, 23.45, 56.5 }, Enumerable.Range(0, 4).Select(k => Math.Round(chart.Series(k).Points[1].Y, 2)));
+                Assert.InRange(chart.Axis.Left.Minimum, double.MinValue, -10.5);
+                Assert.Equal(new[] { 1f, 2f }, chart.Series(3).Points.Take(2).Select(p => p.X));
             }
         }
 
         [Fact]
-        public void StopHaltsThePollsAndStartResumesThem()
+        public void StopHaltsThePollsAndStartResumesThemAlsoAfterAStopMidReadOrAFailedRead()
         {
             using (Harness app = new Harness("B 0 0190\n"))
             {
+                FromConfig.realTimess = 0;
                 app.Show();
                 Button start = Harness.Find<Button>(app.Form, "btnStar"), stop = Harness.Find<Button>(app.Form, "btnStop");
                 DataGridView grid = Harness.Find<DataGridView>(app.Child("LogMesg"), "dataGridView1");
@@ -128,6 +132,21 @@ namespace TEMper8.Tests
                 start.PerformClick();
                 Harness.WaitFor(() => grid.Rows.Count > rows);
                 Assert.False(start.Enabled);
+                // Stop while a read is under way: the UI thread holds the bind back until then.
+                FieldInfo isRead = typeof(Default).GetField("isRead", BindingFlags.NonPublic | BindingFlags.Instance);
+                while ((bool)isRead.GetValue(app.Form))
+                    Thread.Sleep(1);
+                stop.PerformClick();
+                start.PerformClick();
+                rows = grid.Rows.Count;
+                Harness.WaitFor(() => grid.Rows.Count > rows);
+                // TreeNode.xml away for a moment, as while it is being saved: that read fails.
+                File.Move(FromConfig.XmlName, FromConfig.XmlName + ".away");
+                until = DateTime.Now.AddSeconds(1);
+                Harness.WaitFor(() => DateTime.Now > until);
+                File.Move(FromConfig.XmlName + ".away", FromConfig.XmlName);
+                rows = grid.Rows.Count;
+                Harness.WaitFor(() => grid.Rows.Count > rows);
             }
         }
 
