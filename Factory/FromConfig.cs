@@ -250,7 +250,7 @@ namespace Factory
 
         private int shtemperrornum; //计算温度偏差值
 
-        public int Shetemperrornum
+        public int Shtemperrornum
         {
             get { return shtemperrornum; }
             set { shtemperrornum = value; }
@@ -288,7 +288,7 @@ namespace Factory
         public static string ErrorPath;
         public static bool English;
         public static int pid, vid;
-        public static bool isUSBOpne;
+        public static bool isUSBOpen;
         public static IntPtr USB;
         public static int realTimess;
         public static bool isVoiceAlarm;
@@ -465,7 +465,7 @@ namespace Factory
     public class USBdata
     {
 
-        private static byte[] CommonandB20 = new byte[9] {
+        private static byte[] CommandB20 = new byte[9] {
                                                 Convert.ToByte("00", 16), //Report ID
                                                 Convert.ToByte("01", 16), //探头连接状态
                                                 Convert.ToByte("8A", 16), //软件命令
@@ -476,7 +476,7 @@ namespace Factory
                                                 Convert.ToByte("00", 16),
                                                 Convert.ToByte("00", 16)};//B探头指令
 
-        private static byte[] CommonandM75 = new byte[9] {
+        private static byte[] CommandM75 = new byte[9] {
                                                 Convert.ToByte("00", 16), //Report ID
                                                 Convert.ToByte("01", 16), //探头连接状态
                                                 Convert.ToByte("8A", 16), //软件命令
@@ -487,7 +487,7 @@ namespace Factory
                                                 Convert.ToByte("00", 16),
                                                 Convert.ToByte("00", 16)};//F探头指令
 
-        private static byte[] CommonandT10 = new byte[9] {
+        private static byte[] CommandT10 = new byte[9] {
                                                 Convert.ToByte("00", 16), //Report ID
                                                 Convert.ToByte("01", 16), //探头连接状态
                                                 Convert.ToByte("8A", 16), //软件命令
@@ -498,7 +498,7 @@ namespace Factory
                                                 Convert.ToByte("00", 16),
                                                 Convert.ToByte("00", 16)};//H探头指令
 
-        private static byte[] CommonandS7021 = new byte[9] {
+        private static byte[] CommandS7021 = new byte[9] {
                                                 Convert.ToByte("00", 16), //Report ID
                                                 Convert.ToByte("01", 16), //探头连接状态
                                                 Convert.ToByte("8A", 16), //软件命令
@@ -519,7 +519,7 @@ namespace Factory
         /// <param name="listModel">探头实体元数据</param>
         public static void GetProbe(List<TantouModel> listModel)
         {
-            if (FromConfig.isUSBOpne)
+            if (FromConfig.isUSBOpen)
             {
                 // usbmodel gains an entry for each probe the first time the caller's list holds
                 // it, and keeps it, so the running max/min in MaxMinValue stay with that probe,
@@ -552,13 +552,12 @@ namespace Factory
                 byte[] readData = new byte[9];
                 ushort outPut = RDing.GetOutputLength(FromConfig.USB);
                 ushort inPut = RDing.GetInputLength(FromConfig.USB);
-                ulong _byte = 0;
-                ulong _byte2 = 0;
-                IntPtr pntUSB = FromConfig.USB;
+                ulong written = 0;
+                ulong read = 0;
 
-                if (RDing.WriteUSB(FromConfig.USB, CommonandB20, (uint)outPut, ref _byte))
+                if (RDing.WriteUSB(FromConfig.USB, CommandB20, outPut, ref written))
                 {
-                    RDing.ReadUSB(FromConfig.USB, readData, (uint)inPut, ref _byte2);
+                    RDing.ReadUSB(FromConfig.USB, readData, inPut, ref read);
                     // Byte 4 of the reply echoes the probe number that was sent (1, 3, 5, 13).
                     // Only a matching echo counts as that family being connected.
                     if (readData[4] == 1)
@@ -567,25 +566,25 @@ namespace Factory
                         Probe(readData, listModel, FromConfig.CnameB);
                     }
                 }
-                if (RDing.WriteUSB(FromConfig.USB, CommonandM75, (uint)outPut, ref _byte))
+                if (RDing.WriteUSB(FromConfig.USB, CommandM75, outPut, ref written))
                 {
-                    RDing.ReadUSB(FromConfig.USB, readData, (uint)inPut, ref _byte2);
+                    RDing.ReadUSB(FromConfig.USB, readData, inPut, ref read);
                     if (readData[4] == 3)//F-Prot探头连接
                     {
                         Probe(readData, listModel, FromConfig.CnameM);
                     }
                 }
-                if (RDing.WriteUSB(FromConfig.USB, CommonandT10, (uint)outPut, ref _byte))
+                if (RDing.WriteUSB(FromConfig.USB, CommandT10, outPut, ref written))
                 {
-                    RDing.ReadUSB(FromConfig.USB, readData, (uint)inPut, ref _byte2);
+                    RDing.ReadUSB(FromConfig.USB, readData, inPut, ref read);
                     if (readData[4] == 5)//H-Prot探头连接
                     {
                         Probe(readData, listModel, FromConfig.CnameT);
                     }
                 }
-                if (RDing.WriteUSB(FromConfig.USB, CommonandS7021, (uint)outPut, ref _byte))
+                if (RDing.WriteUSB(FromConfig.USB, CommandS7021, outPut, ref written))
                 {
-                    RDing.ReadUSB(FromConfig.USB, readData, (uint)inPut, ref _byte2);
+                    RDing.ReadUSB(FromConfig.USB, readData, inPut, ref read);
                     if (readData[4] == 13)//S-Prot探头连接
                     {
                         Probe(readData, listModel, FromConfig.CnameS);
@@ -641,22 +640,22 @@ namespace Factory
             // Byte 6 of the status reply is a presence bitmask for this probe family; bit i set
             // means probe i is connected. Probe only reads byte 6, so any byte 4 check has to be
             // made by the caller.
-            byte b1b = bRealTData[6];
-            string str = System.Convert.ToString(b1b, 2);
-            char[] arr1 = new char[str.Length];
+            byte mask = bRealTData[6];
+            string str = System.Convert.ToString(mask, 2);
+            char[] bits = new char[str.Length];
             int num = 0;
             foreach (char ch in str)
             {
-                // Bits come out of Convert.ToString most-significant first; writing them into arr1
-                // from the end reverses them, so arr1[i] is bit i of readData[6]. Example: 0x05
+                // Bits come out of Convert.ToString most-significant first; writing them into bits
+                // from the end reverses them, so bits[i] is bit i of readData[6]. Example: 0x05
                 // gives "101", so probes 0 and 2 are present. Leading zero bits are never emitted,
                 // so the loop only ever sees up to the highest set bit.
-                arr1[arr1.Length - 1 - num] = ch;
+                bits[bits.Length - 1 - num] = ch;
                 num++;
             }
-            for (int i = 0; i < arr1.Length; i++)
+            for (int i = 0; i < bits.Length; i++)
             {
-                if (arr1[i] == '1')//探头存在
+                if (bits[i] == '1')//探头存在
                 {
                     TantouModel model = new TantouModel();
                     // The type key is the family prefix plus a 1-based index, while TantouId is
@@ -671,16 +670,16 @@ namespace Factory
                     switch (Cname)
                     {
                         case FromConfig.CnameB:
-                            GetProbeCommonandB(i.ToString(), model);
+                            GetProbeCommandB(i.ToString(), model);
                             break;
                         case FromConfig.CnameM:
-                            GetProbeCommonandM(i.ToString(), model);
+                            GetProbeCommandM(i.ToString(), model);
                             break;
                         case FromConfig.CnameT:
-                            GetProbeCommonandT(i.ToString(), model);
+                            GetProbeCommandT(i.ToString(), model);
                             break;
                         case FromConfig.CnameS:
-                            GetProbeCommonandS(i.ToString(), model);
+                            GetProbeCommandS(i.ToString(), model);
                             break;
                     }
                     Listmodel.Add(model);
@@ -688,11 +687,11 @@ namespace Factory
             }
         }
         /// <summary>
-        /// Commonand探头读取代码
+        /// Command探头读取代码
         /// </summary>
         /// <param name="model"></param>
         /// <returns></returns>
-        private static void GetProbeCommonandB(string by, TantouModel model)
+        private static void GetProbeCommandB(string by, TantouModel model)
         {
             byte[] outdata = new byte[9] { Convert.ToByte("00", 16),
                                             Convert.ToByte("01", 16),
@@ -706,14 +705,14 @@ namespace Factory
             byte[] readData = new byte[9];
             ushort outPut = RDing.GetOutputLength(FromConfig.USB);
             ushort inPut = RDing.GetInputLength(FromConfig.USB);
-            ulong _byte = 0;
-            ulong _byte2 = 0;
-            if (RDing.WriteUSB(FromConfig.USB, outdata, (uint)outPut, ref _byte))
+            ulong written = 0;
+            ulong read = 0;
+            if (RDing.WriteUSB(FromConfig.USB, outdata, outPut, ref written))
             {
-                RDing.ReadUSB(FromConfig.USB, readData, (uint)inPut, ref _byte2);
+                RDing.ReadUSB(FromConfig.USB, readData, inPut, ref read);
                 // The signed 16-bit raw value is scaled by 1/16 °C per count. Example: 0x0190 = 400
                 // gives 25.0 °C and 0xFF60 = -160 gives -10.0 °C, before the calibration offset.
-                model.Tem = (short)(((int)readData[6] << 8) + (int)readData[7]) * 0.0625 + TemCorrect(model.TantouType);
+                model.Tem = (short)((readData[6] << 8) + readData[7]) * 0.0625 + TemCorrect(model.TantouType);
 
                 model.Maxtem = MaxMinValue(model.TantouType, model.Tem, true, false);
                 model.Mintem = MaxMinValue(model.TantouType, model.Tem, false, false);
@@ -731,11 +730,11 @@ namespace Factory
             }
         }
         /// <summary>
-        /// Commonand探头读取代码
+        /// Command探头读取代码
         /// </summary>
         /// <param name="model"></param>
         /// <returns></returns>
-        private static void GetProbeCommonandM(string by, TantouModel model)
+        private static void GetProbeCommandM(string by, TantouModel model)
         {
             byte[] outdata = new byte[9] { Convert.ToByte("00", 16),
                                             Convert.ToByte("01", 16),
@@ -749,13 +748,13 @@ namespace Factory
             byte[] readData = new byte[9];
             ushort outPut = RDing.GetOutputLength(FromConfig.USB);
             ushort inPut = RDing.GetInputLength(FromConfig.USB);
-            ulong _byte = 0;
-            ulong _byte2 = 0;
-            if (RDing.WriteUSB(FromConfig.USB, outdata, (uint)outPut, ref _byte))
+            ulong written = 0;
+            ulong read = 0;
+            if (RDing.WriteUSB(FromConfig.USB, outdata, outPut, ref written))
             {
-                RDing.ReadUSB(FromConfig.USB, readData, (uint)inPut, ref _byte2);
+                RDing.ReadUSB(FromConfig.USB, readData, inPut, ref read);
                 //读取温度值   byte[] → Int16 → int → double
-                model.Tem = ((short)(((int)readData[6] << 8) + (int)readData[7]) >> 4) * 0.0625 + TemCorrect(model.TantouType);
+                model.Tem = ((short)((readData[6] << 8) + readData[7]) >> 4) * 0.0625 + TemCorrect(model.TantouType);
 
                 model.Maxtem = MaxMinValue(model.TantouType, model.Tem, true, false);
                 model.Mintem = MaxMinValue(model.TantouType, model.Tem, false, false);
@@ -772,11 +771,11 @@ namespace Factory
             }
         }
         /// <summary>
-        /// Commonand探头读取代码
+        /// Command探头读取代码
         /// </summary>
         /// <param name="model"></param>
         /// <returns></returns>
-        private static void GetProbeCommonandT(string by, TantouModel model)
+        private static void GetProbeCommandT(string by, TantouModel model)
         {
             byte[] outdata = new byte[9] { Convert.ToByte("00", 16),
                                             Convert.ToByte("01", 16),
@@ -790,13 +789,13 @@ namespace Factory
             byte[] readData = new byte[9];
             ushort outPut = RDing.GetOutputLength(FromConfig.USB);
             ushort inPut = RDing.GetInputLength(FromConfig.USB);
-            ulong _byte = 0;
-            ulong _byte2 = 0;
-            if (RDing.WriteUSB(FromConfig.USB, outdata, (uint)outPut, ref _byte))
+            ulong written = 0;
+            ulong read = 0;
+            if (RDing.WriteUSB(FromConfig.USB, outdata, outPut, ref written))
             {
-                RDing.ReadUSB(FromConfig.USB, readData, (uint)inPut, ref _byte2);
+                RDing.ReadUSB(FromConfig.USB, readData, inPut, ref read);
                 // Example: 0x1964 = 6500 gives 6500 × 0.01 − 40 = 25.0 °C.
-                model.Tem = (((int)readData[5] << 8) + (int)readData[6]) * 0.01 - 40 + TemCorrect(model.TantouType);
+                model.Tem = ((readData[5] << 8) + readData[6]) * 0.01 - 40 + TemCorrect(model.TantouType);
 
                 model.Maxtem = MaxMinValue(model.TantouType, model.Tem, true, false);
                 model.Mintem = MaxMinValue(model.TantouType, model.Tem, false, false);
@@ -804,7 +803,7 @@ namespace Factory
 
                 // The raw humidity word is used in a quadratic for linear RH. Example: 1000 gives
                 // −4 + 40.5 − 2.8 = 33.7.
-                double sRH = (((int)readData[7] << 8) + (int)readData[8]);
+                double sRH = (readData[7] << 8) + readData[8];
                 double humValue = -4 + 0.0405 * sRH + -2.8E-06 * sRH * sRH;
                 // The temperature term uses model.Tem after the offset has been applied and before
                 // any Fahrenheit conversion; moving the conversion above this would skew the
@@ -823,11 +822,11 @@ namespace Factory
             }
         }
         /// <summary>
-        /// Commonand探头读取代码
+        /// Command探头读取代码
         /// </summary>
         /// <param name="model"></param>
         /// <returns></returns>
-        private static void GetProbeCommonandS(string by, TantouModel model)
+        private static void GetProbeCommandS(string by, TantouModel model)
         {
             byte[] outdata = new byte[9] { Convert.ToByte("00", 16),
                                             Convert.ToByte("01", 16),
@@ -841,20 +840,20 @@ namespace Factory
             byte[] readData = new byte[9];
             ushort outPut = RDing.GetOutputLength(FromConfig.USB);
             ushort inPut = RDing.GetInputLength(FromConfig.USB);
-            ulong _byte = 0;
-            ulong _byte2 = 0;
-            if (RDing.WriteUSB(FromConfig.USB, outdata, (uint)outPut, ref _byte))
+            ulong written = 0;
+            ulong read = 0;
+            if (RDing.WriteUSB(FromConfig.USB, outdata, outPut, ref written))
             {
-                RDing.ReadUSB(FromConfig.USB, readData, (uint)inPut, ref _byte2);
+                RDing.ReadUSB(FromConfig.USB, readData, inPut, ref read);
                 // Example: raw 0x6666 (26214) gives about 70.3 − 46.85 ≈ 23.4 °C.
-                model.Tem = (((int)readData[5] << 8) + (int)readData[6]) * 175.75 / 0x10000 - 46.85 + TemCorrect(model.TantouType);
+                model.Tem = ((readData[5] << 8) + readData[6]) * 175.75 / 0x10000 - 46.85 + TemCorrect(model.TantouType);
 
                 model.Maxtem = MaxMinValue(model.TantouType, model.Tem, true, false);
                 model.Mintem = MaxMinValue(model.TantouType, model.Tem, false, false);
                 model.Avgtem = (model.Maxtem + model.Mintem) / 2;
 
                 // Example: 0x8000 × 125 / 65536 = 62.5, minus 6 gives 56.5.
-                model.Hum = (((int)readData[7] << 8) + (int)readData[8]) * 125.0 / 0x10000 - 6 + HumCorrect(model.TantouType);
+                model.Hum = ((readData[7] << 8) + readData[8]) * 125.0 / 0x10000 - 6 + HumCorrect(model.TantouType);
                 model.Maxhum = MaxMinValue(model.TantouType, (double)model.Hum, true, true);
                 model.Minhum = MaxMinValue(model.TantouType, (double)model.Hum, false, true);
                 model.Avghum = (model.Maxhum + model.Minhum) / 2;
@@ -995,11 +994,11 @@ namespace Factory
             byte[] readData = new byte[9];
             ushort outPut = RDing.GetOutputLength(FromConfig.USB);
             ushort inPut = RDing.GetInputLength(FromConfig.USB);
-            ulong _byte = 0;
-            ulong _byte2 = 0;
-            if (RDing.WriteUSB(FromConfig.USB, outdata, (uint)outPut, ref _byte))
+            ulong written = 0;
+            ulong read = 0;
+            if (RDing.WriteUSB(FromConfig.USB, outdata, outPut, ref written))
             {
-                RDing.ReadUSB(FromConfig.USB, readData, (uint)inPut, ref _byte2);
+                RDing.ReadUSB(FromConfig.USB, readData, inPut, ref read);
                 ASCIIEncoding encoding = new ASCIIEncoding();
                 // All 9 reply bytes are decoded as ASCII, including the report id and any zero
                 // padding.

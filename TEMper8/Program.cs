@@ -28,8 +28,8 @@ namespace TEMper8
         public static void OpenDevice()
         {
             FromConfig.USB = RDing.OpenUSBDevice(FromConfig.vid, FromConfig.pid);
-            FromConfig.isUSBOpne = FromConfig.USB != IntPtr.Zero;
-            if (FromConfig.isUSBOpne)
+            FromConfig.isUSBOpen = FromConfig.USB != IntPtr.Zero;
+            if (FromConfig.isUSBOpen)
                 FromConfig.strVersion = USBdata.GetVersion();
         }
         /// <summary>
