@@ -434,14 +434,14 @@ namespace Factory
     }
     public class Metrics
     {
-        private string _tantouId;
+        private string _tantouType;
         /// <summary>
-        /// 探头ID
+        /// 探头类型
         /// </summary>
-        public string TantouId
+        public string TantouType
         {
-            get { return _tantouId; }
-            set { _tantouId = value; }
+            get { return _tantouType; }
+            set { _tantouType = value; }
         }
         private double _tem;
         /// <summary>
@@ -870,17 +870,17 @@ namespace Factory
         /// <summary>
         /// 比较获取最大值或者最小值
         /// </summary>
-        /// <param name="Id"></param>
+        /// <param name="TantouType"></param>
         /// <param name="Value"></param>
         /// <param name="isMax"></param>
         /// <returns></returns>
-        private static double MaxMinValue(string Id, double Value, bool isMax, bool ishum)
+        private static double MaxMinValue(string TantouType, double Value, bool isMax, bool ishum)
         {
             // Lookup is by the type key, so B and F probes that both have id "0" keep a history
             // each.
             foreach (TantouModel model in usbmodel)
             {
-                if (model.TantouType == Id)
+                if (model.TantouType == TantouType)
                 {
                     if (ishum)
                     {

@@ -93,7 +93,7 @@ namespace TEMper8
                 _model.Add(model);
                 Metrics m = new Metrics();
                 // Keyed by type, as probes of two families can share a port id.
-                m.TantouId = model.TantouType;
+                m.TantouType = model.TantouType;
                 m.Tem = model.Tem;
                 // Each Metrics sum is seeded with the first reading. IndexAvg starts at 1 to
                 // match.
@@ -326,7 +326,7 @@ namespace TEMper8
                         dgrv.Rows[ri].Cells["maxhum"].Value = m.Maxhum.ToString("0.00");
                         foreach (Metrics mt in meteics)
                         {
-                            if (mt.TantouId == m.TantouType)
+                            if (mt.TantouType == m.TantouType)
                             {
                                 mt.Tem += m.Tem;
                                 // The running average is the sum divided by the sample count. For
