@@ -32,16 +32,16 @@ namespace TEMper8
         private FromRealDataHom realdata;
         private int HorizontalPoint = 0;
         private int IndexAvg = 1;
-        private List<Metrics> meteics = new List<Metrics>();//平均值
+        private List<Metrics> metrics = new List<Metrics>();//平均值
         private DateTime timeEmail = DateTime.Now;
-        private DateTime txtEmail = DateTime.Now;
+        private DateTime timeClear = DateTime.Now;
         private Thread thread;
-        private SystemOptions sysopention;
+        private SystemOptions systemOptions;
         List<TantouModel> _model = new List<TantouModel>();
         private string txtPath = FromConfig.FilesPath + DateTime.Now.ToString("yyyy-MM-dd HHmmssfff");
         private bool isRead = true;
         private LogMesg log;
-        private bool issetbl;
+        private bool isSetParent;
         private MSN msn;
         public Process p;
         public int SkypeHandle;
@@ -98,7 +98,7 @@ namespace TEMper8
                 // Each Metrics sum is seeded with the first reading. IndexAvg starts at 1 to
                 // match.
                 m.Hum = Convert.ToDouble(model.Hum);
-                meteics.Add(m);
+                metrics.Add(m);
                 CurreModel.Add(model);
 
             }
@@ -120,9 +120,9 @@ namespace TEMper8
                 // and humidity.
                 if (xmlhelper.NodeCount("TreeNode/Nodes[@Key='" + model.TantouType + "']") < 1)
                 {
-                    string[] filed ={ "TanTouId", "TanTouName", "Alias", "MaxTem", "MinTem", "MaxHum", "MinHum", "TemValue", "HumValue" };
+                    string[] fields ={ "TanTouId", "TanTouName", "Alias", "MaxTem", "MinTem", "MaxHum", "MinHum", "TemValue", "HumValue" };
                     string[] data ={ model.TantouType, model.Tantouname, model.Tantouname, "125", "-40", "125", "-40", "0", "0" };
-                    xmlhelper.InsertNode("TreeNode", "Nodes", filed, data, true, model.TantouType);
+                    xmlhelper.InsertNode("TreeNode", "Nodes", fields, data, true, model.TantouType);
                 }
             }
             catch
@@ -171,28 +171,28 @@ namespace TEMper8
             {
                 try
                 {
-                    AxTChart axtchat = curre.Controls["axchart"] as AxTChart;
+                    AxTChart axtchart = curre.Controls["axchart"] as AxTChart;
 
-                    if (axtchat.SeriesCount == 0)
+                    if (axtchart.SeriesCount == 0)
                     {
                         foreach (TantouModel m in CurreModel)
                         {
-                            int ledindex = axtchat.AddSeries(TeeChart.ESeriesClass.scFastLine);
-                            axtchat.Series(ledindex).Title = m.Tantouname;
+                            int temIndex = axtchart.AddSeries(TeeChart.ESeriesClass.scFastLine);
+                            axtchart.Series(temIndex).Title = m.Tantouname;
                             if (m.Hum != null && m.Hum != 0)
                             {
-                                int leindex = axtchat.AddSeries(TeeChart.ESeriesClass.scFastLine);
-                                axtchat.Series(leindex).Title = m.Tantouname + "(HUM)";
+                                int humIndex = axtchart.AddSeries(TeeChart.ESeriesClass.scFastLine);
+                                axtchart.Series(humIndex).Title = m.Tantouname + "(HUM)";
                             }
 
                         }
-                        ChangeTemper(axtchat, CurreModel);
+                        ChangeTemper(axtchart, CurreModel);
                     }
                     HorizontalPoint++;
-                    bool isw = false;
-                    for (int k = 0; k < axtchat.SeriesCount; k++)
+                    bool added = false;
+                    for (int k = 0; k < axtchart.SeriesCount; k++)
                     {
-                        string ledName = axtchat.Series(k).Title;
+                        string seriesTitle = axtchart.Series(k).Title;
                         foreach (TantouModel m in ListModel)
                         {
                             foreach (TantouModel ml in CurreModel)
@@ -200,29 +200,29 @@ namespace TEMper8
                                 // Series are matched to probes by title, and the previous sample
                                 // by type. A rename must keep the series titles and Tantouname in
                                 // step, or the probe's points stop being added.
-                                if (ledName == m.Tantouname && ml.TantouType == m.TantouType)
+                                if (seriesTitle == m.Tantouname && ml.TantouType == m.TantouType)
                                 {
                                     // The plotted point is the mean of the previous sample
                                     // (CurreModel) and the current one (ListModel). For example,
                                     // 20.0 and 22.0 plot as 21.0.
-                                    axtchat.Series(k).AddXY(HorizontalPoint, (ml.Tem + m.Tem) / 2, "[" + m.Temdatetime.ToString("T") + "]", 5);
+                                    axtchart.Series(k).AddXY(HorizontalPoint, (ml.Tem + m.Tem) / 2, "[" + m.Temdatetime.ToString("T") + "]", 5);
 
-                                    isw = true;
+                                    added = true;
                                     break;
                                 }
-                                else if (ledName == m.Tantouname + "(HUM)" && ml.TantouType == m.TantouType)
+                                else if (seriesTitle == m.Tantouname + "(HUM)" && ml.TantouType == m.TantouType)
                                 {
-                                    axtchat.Series(k).AddXY(HorizontalPoint, (Convert.ToDouble(ml.Hum) + Convert.ToDouble(m.Hum)) / 2, "[" + m.Temdatetime.ToString("T") + "]", 5);
+                                    axtchart.Series(k).AddXY(HorizontalPoint, (Convert.ToDouble(ml.Hum) + Convert.ToDouble(m.Hum)) / 2, "[" + m.Temdatetime.ToString("T") + "]", 5);
 
-                                    isw = true;
+                                    added = true;
                                     break;
                                 }
                             }
                             // After one probe matches a series, the search moves on to the next
                             // series. Each series takes at most one point per tick.
-                            if (isw)
+                            if (added)
                             {
-                                isw = false;
+                                added = false;
                                 break;
                             }
                         }
@@ -244,9 +244,9 @@ namespace TEMper8
                     // points per series.
                     if (HorizontalPoint > FromConfig.RecordNumber)
                     {
-                        for (int k = 0; k < axtchat.SeriesCount; k++)
+                        for (int k = 0; k < axtchart.SeriesCount; k++)
                         {
-                            axtchat.Series(k).Clear();
+                            axtchart.Series(k).Clear();
                         }
                         HorizontalPoint = 1;
                     }
@@ -324,7 +324,7 @@ namespace TEMper8
                         dgrv.Rows[ri].Cells["minhum"].Value = m.Minhum.ToString("0.00");
                         dgrv.Rows[ri].Cells["hum"].Value = Convert.ToDouble(m.Hum).ToString("0.00");
                         dgrv.Rows[ri].Cells["maxhum"].Value = m.Maxhum.ToString("0.00");
-                        foreach (Metrics mt in meteics)
+                        foreach (Metrics mt in metrics)
                         {
                             if (mt.TantouType == m.TantouType)
                             {
@@ -344,7 +344,7 @@ namespace TEMper8
                     // sample.
                     if (IndexAvg > FromConfig.RecordNumber)
                     {
-                        foreach (Metrics me in meteics)
+                        foreach (Metrics me in metrics)
                         {
                             me.Tem = 0;
                             me.Hum = 0;
@@ -377,10 +377,10 @@ namespace TEMper8
                 catch { }
             }
             // The message box is emptied every 15 minutes so it does not keep growing.
-            if (DateTime.Now > txtEmail.AddMinutes(15))
+            if (DateTime.Now > timeClear.AddMinutes(15))
             {
                 txtMeg.Text = "";
-                txtEmail = DateTime.Now;
+                timeClear = DateTime.Now;
             }
             if (FromConfig.isVoiceAlarm || FromConfig.isEmailAlarm)
             {
@@ -433,7 +433,7 @@ namespace TEMper8
             axTchart.Axis.Left.SetMinMax(min - Math.Abs(min) * 0.2 - 2, max + Math.Abs(max) * 0.2 + 2);
         }
         /// <summary>
-        /// winows警告
+        /// windows警告
         /// </summary>
         private void ALARM()
         {
@@ -488,17 +488,17 @@ namespace TEMper8
         private void SendEmailThread(object o)
         {
             string txt = o.ToString();
-            CommonLib.Email dde = new Email();
-            string SendEmialtitle = string.Empty;
+            CommonLib.Email email = new Email();
+            string emailTitle = string.Empty;
             if (FromConfig.English)
             {
-                SendEmialtitle = "TMPer8 Alarm";
+                emailTitle = "TMPer8 Alarm";
             }
             else
             {
-                SendEmialtitle = "TMPer8 报警";
+                emailTitle = "TMPer8 报警";
             }
-            if (dde.SendMessage(FromConfig.fromemail, FromConfig.fromemailp, "TMPer8", SendEmialtitle, FromConfig.toemail1, txt, FromConfig.popsmtp, Convert.ToInt32(FromConfig.SmtpPort)))
+            if (email.SendMessage(FromConfig.fromemail, FromConfig.fromemailp, "TMPer8", emailTitle, FromConfig.toemail1, txt, FromConfig.popsmtp, Convert.ToInt32(FromConfig.SmtpPort)))
             {
                 if (FromConfig.English)
                 {
@@ -529,7 +529,7 @@ namespace TEMper8
             // The second recipient is optional and is skipped when toemail2 is an empty string.
             if (FromConfig.toemail2 != "")
             {
-                if (dde.SendMessage(FromConfig.fromemail, FromConfig.fromemailp, "TMPer8", SendEmialtitle, FromConfig.toemail2, txt, FromConfig.popsmtp, Convert.ToInt32(FromConfig.SmtpPort)))
+                if (email.SendMessage(FromConfig.fromemail, FromConfig.fromemailp, "TMPer8", emailTitle, FromConfig.toemail2, txt, FromConfig.popsmtp, Convert.ToInt32(FromConfig.SmtpPort)))
                 {
                     if (FromConfig.English)
                     {
@@ -570,7 +570,7 @@ namespace TEMper8
             // the UI thread and takes the else branch.
             if (this.InvokeRequired)
             {
-                MsgRef ms = AddMessgae;
+                MsgRef ms = AddMessage;
                 this.Invoke(ms, txt);
             }
             else
@@ -583,7 +583,7 @@ namespace TEMper8
         /// 添加信息
         /// </summary>
         /// <param name="msg"></param>
-        private void AddMessgae(string msg)
+        private void AddMessage(string msg)
         {
             txtMeg.AppendText(msg);
         }
@@ -681,17 +681,17 @@ namespace TEMper8
                 xmlhelper.Save(Factory.FromConfig.XmlName);
                 if (curre != null)
                 {
-                    AxTChart axtchat = curre.Controls["axchart"] as AxTChart;
-                    for (int k = 0; k < axtchat.SeriesCount; k++)
+                    AxTChart axtchart = curre.Controls["axchart"] as AxTChart;
+                    for (int k = 0; k < axtchart.SeriesCount; k++)
                     {//修改曲线name
 
-                        if (node.Text == axtchat.Series(k).Title)
+                        if (node.Text == axtchart.Series(k).Title)
                         {
-                            axtchat.Series(k).Title = e.Label;
+                            axtchart.Series(k).Title = e.Label;
                         }
-                        if (node.Text + "(HUM)" == axtchat.Series(k).Title)
+                        if (node.Text + "(HUM)" == axtchart.Series(k).Title)
                         {
-                            axtchat.Series(k).Title = e.Label + "(HUM)";
+                            axtchart.Series(k).Title = e.Label + "(HUM)";
                         }
                     }
                 }
@@ -721,7 +721,7 @@ namespace TEMper8
         #region 菜单方法
         private void 实时曲线ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.isShowFrom("Curre"))
+            if (this.isShowForm("Curre"))
             {
                 curre = new Curre();
                 curre.MdiParent = this;
@@ -733,7 +733,7 @@ namespace TEMper8
 
         private void 实时数据ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.isShowFrom("FromRealDataHom"))
+            if (this.isShowForm("FromRealDataHom"))
             {
                 realdata = new FromRealDataHom();
                 realdata.MdiParent = this;
@@ -745,16 +745,16 @@ namespace TEMper8
 
         private void 功能设置ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.isShowFrom("SystemOptions"))
+            if (this.isShowForm("SystemOptions"))
             {
-                sysopention = new SystemOptions(_model);
-                sysopention.ShowDialog();
+                systemOptions = new SystemOptions(_model);
+                systemOptions.ShowDialog();
             }
         }
 
         private void 数据记录ToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.isShowFrom("LogMesg"))
+            if (this.isShowForm("LogMesg"))
             {
                 log = new LogMesg();
                 log.MdiParent = this;
@@ -764,7 +764,7 @@ namespace TEMper8
 
         private void mSNToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (this.isShowFrom("MSN"))
+            if (this.isShowForm("MSN"))
             {
                 // The index passed is the last position in _model.
                 msn = new MSN(ListModel, _model.Count - 1);
@@ -862,14 +862,14 @@ namespace TEMper8
                     {
                         string[] str = cds.lpData.Split(':');
                         int tmpid = Convert.ToInt32(str[1]);
-                        // Reparents the helper window only once. issetbl is set only when
+                        // Reparents the helper window only once. isSetParent is set only when
                         // SetParent returns this form's handle.
-                        if (!issetbl)
+                        if (!isSetParent)
                         {
                             int r = ProcessMessage.SetParent((IntPtr)tmpid, this.Handle);
                             if (r == this.Handle.ToInt32())
                             {
-                                issetbl = true;
+                                isSetParent = true;
                             }
                         }
                     }
@@ -936,11 +936,11 @@ namespace TEMper8
         /// Returns true when no MDI child with that Name is open. Otherwise it brings the existing
         /// child to the front and returns false, so each child form is created only once.
         /// </summary>
-        private bool isShowFrom(string FromName)
+        private bool isShowForm(string formName)
         {
             foreach (Form fo in MdiChildren)
             {
-                if (fo.Name == FromName)
+                if (fo.Name == formName)
                 {
                     fo.Location = new System.Drawing.Point(0, 0);
                     if (fo.WindowState == FormWindowState.Maximized || fo.WindowState == FormWindowState.Minimized) fo.WindowState = FormWindowState.Normal;
