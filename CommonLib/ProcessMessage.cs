@@ -9,7 +9,7 @@ namespace CommonLib
     /// </summary>
     public class ProcessMessage
     {
-        private const int WM_COPYDATA = 0x4A;
+        public const int WM_COPYDATA = 0x4A;
 
         [DllImport("user32.dll")]
         private static extern int SendMessage(int hWnd, int msg, int wParam, ref MessageStruct.COPYDATASTRUCT lParam);

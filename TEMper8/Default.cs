@@ -840,7 +840,7 @@ namespace TEMper8
             {
                 // Commands arrive as strings through WM_COPYDATA. Several checks can match the
                 // same message. Every WM_COPYDATA returns without calling base.WndProc.
-                case 0x4A:  //WM_COPYDATA
+                case ProcessMessage.WM_COPYDATA:
                     MessageStruct.COPYDATASTRUCT cds = new MessageStruct.COPYDATASTRUCT();
                     cds = (MessageStruct.COPYDATASTRUCT)m.GetLParam(cds.GetType());
                     if (cds.lpData.Equals("GetRealData"))
